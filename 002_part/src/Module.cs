@@ -112,6 +112,13 @@ internal partial class Module
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)] [SuppressUnmanagedCodeSecurity] public static extern unsafe void* malloc(uint p0);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)] [SuppressUnmanagedCodeSecurity] public static extern unsafe void free(void* p0);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)] [SuppressUnmanagedCodeSecurity] public static extern unsafe char* wcscpy(char* p0, char* p1);
+    [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)] [SuppressUnmanagedCodeSecurity] public static extern unsafe int jv(ATL.e* p0, HINSTANCE__* p1, uint p2);
+    [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)] [SuppressUnmanagedCodeSecurity] public static extern unsafe void jh(ATL.k* p0, sbyte* p1, int p2);
+    [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)] [SuppressUnmanagedCodeSecurity] public static extern unsafe void nz(ATL.k* p0, sbyte* p1, int p2);
+    [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)] [SuppressUnmanagedCodeSecurity] public static extern unsafe ATL.ATLSTRINGRESOURCEIMAGE* jx(HINSTANCE__* p0, HRSRC__* p1, uint p2);
+    [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)] [SuppressUnmanagedCodeSecurity] public static extern unsafe ATL.CStringData* ji(ATL.CStringData* p0);
+    [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)] [SuppressUnmanagedCodeSecurity] public static extern unsafe void iy(ATL.k* p0, int p1);
+    [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)] [SuppressUnmanagedCodeSecurity] public static extern unsafe void iu(ATL.k* p0, int p1);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)] [SuppressUnmanagedCodeSecurity] public static extern uint _WinMainCRTStartup();
 
     public static unsafe void hy(CActManDlg* b, CDataExchange* pDX)
@@ -517,6 +524,29 @@ internal partial class Module
         // With all three keys given, no filter value is passed. The keys go in user, project,
         // activity order, followed by the two range strings.
         nw(b, ((TrackLib.IBasic)gCHandle.Target).GetTracks(new string((sbyte*)*(int*)((byte*)b + 8)), new string((sbyte*)*(int*)((byte*)b + 12)), new string((sbyte*)*(int*)((byte*)b + 16)), new string((sbyte*)*(int*)b), new string((sbyte*)*(int*)((byte*)b + 4))));
+    }
+
+    /// <summary>
+    /// Writes the report of the tracks as an HTML table, one row a track, into the CString at
+    /// offset 20 that follows the five key strings, for the report view to show.
+    /// </summary>
+    public static unsafe void nw(CReportMaker* b, TrackLib.ITrack[] tracks)
+    {
+        System.Text.StringBuilder html = new System.Text.StringBuilder(
+            "<html><body><table border=\"1\"><tr><th>User</th><th>Project</th><th>Activity</th><th>Date</th><th>Hours</th></tr>");
+        foreach (TrackLib.ITrack track in tracks)
+        {
+            html.Append("<tr>");
+            foreach (object cell in new object[] { track.GetUsername(), track.GetProjectcode(), track.GetActivitycode(), track.GetDate(), track.GetHours() })
+            {
+                html.Append("<td>").Append(System.Net.WebUtility.HtmlEncode(cell.ToString())).Append("</td>");
+            }
+            html.Append("</tr>");
+        }
+        html.Append("</table></body></html>");
+        IntPtr psz = Marshal.StringToHGlobalAnsi(html.ToString());
+        Module.jh((ATL.k*)((byte*)b + 20), (sbyte*)psz);
+        Marshal.FreeHGlobal(psz);
     }
 
     [SpecialName]

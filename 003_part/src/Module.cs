@@ -286,6 +286,34 @@ internal partial class Module
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe char* wcscpy([In] char* _Dest, [In] char* _Source);
 
+    [DllImport("mfc90ud", CallingConvention = CallingConvention.ThisCall)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int da([In] ATL.b* __instance, [In] HINSTANCE__* hInstance, [In] uint nID);
+
+    [DllImport("mfc90ud", CallingConvention = CallingConvention.ThisCall)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void dm([In] ATL.c* __instance, [In] sbyte* pszSrc, [In] int nLength);
+
+    [DllImport("mfc90ud")]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe ATL.ATLSTRINGRESOURCEIMAGE* dc([In] HINSTANCE__* hInstance, [In] HRSRC__* hResource, [In] uint id);
+
+    [DllImport("mfc90ud")]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe ATL.CStringData* ej([In] ATL.CStringData* pData);
+
+    [DllImport("mfc90ud", CallingConvention = CallingConvention.ThisCall)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void dl([In] ATL.c* __instance, [In] int nLength);
+
+    [DllImport("mfc90ud", CallingConvention = CallingConvention.ThisCall)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void di([In] ATL.c* __instance, [In] int nLength);
+
+    [DllImport("mfc90ud", CallingConvention = CallingConvention.ThisCall)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void fc([In] CNTrackClientDlg* __instance);
+
     [DllImport("msvcr90d", EntryPoint = "_WinMainCRTStartup")]
     [SuppressUnmanagedCodeSecurity]
     public static extern uint _WinMainCRTStartup();
