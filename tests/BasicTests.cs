@@ -71,7 +71,7 @@ public class BasicTests : IClassFixture<ServiceFixture>
     }
 
     [Fact]
-    public void SetGenericAndGenericSqlChangeTheirRows()
+    public void SetGenericAndGenericSqlChangeTheirRowsAndReportBadSql()
     {
         service.Basic.GetUsers().First(u => u.GetUsername() == "bob").SetGeneric("UPDATE users SET password = 'new' WHERE username = 'bob'");
         service.Basic.GetProjects().First(p => p.GetProjectcode() == "P2").SetGeneric("UPDATE projects SET projectname = 'Web' WHERE projectcode = 'P2'");
@@ -80,5 +80,9 @@ public class BasicTests : IClassFixture<ServiceFixture>
         Assert.Equal(new[] { "new", "Web", "Docs", "8" }, service.Sqlite("SELECT password FROM users WHERE username = 'bob';" +
             " SELECT projectname FROM projects WHERE projectcode = 'P2'; SELECT activitydescription FROM activities WHERE activitycode = 'DOC';" +
             " SELECT hours FROM tracks WHERE date = '2026-04-01';"));
+        Assert.ThrowsAny<System.Data.Common.DbException>(() => service.Basic.GetUsers()[0].SetGeneric("UPDATE nowhere SET x = 1"));
+        Assert.ThrowsAny<System.Data.Common.DbException>(() => service.Basic.GetProjects()[0].SetGeneric("UPDATE nowhere SET x = 1"));
+        Assert.ThrowsAny<System.Data.Common.DbException>(() => service.Basic.GetActivities()[0].SetGeneric("UPDATE nowhere SET x = 1"));
+        Assert.ThrowsAny<System.Data.Common.DbException>(() => service.Basic.GetTracks("2026-04-01", "2026-04-01")[0].GenericSql("UPDATE nowhere SET x = 1"));
     }
 }

@@ -164,6 +164,8 @@ internal class CActivity : System.MarshalByRefObject, TrackLib.IActivity {
         }
         catch (System.Exception)
         {
+            objConn.Close ();
+            throw;
         }
         objConn.Close ();
     }
@@ -209,6 +211,8 @@ internal class CUser : System.MarshalByRefObject, TrackLib.IUser {
         }
         catch (System.Exception)
         {
+            objConn.Close ();
+            throw;
         }
         objConn.Close ();
     }
@@ -247,6 +251,8 @@ internal class CProject : System.MarshalByRefObject, TrackLib.IProject {
         }
         catch (System.Exception)
         {
+            objConn.Close ();
+            throw;
         }
         objConn.Close ();
     }
@@ -306,6 +312,8 @@ internal class CTrack : System.MarshalByRefObject, TrackLib.ITrack {
         }
         catch (System.Exception)
         {
+            objConn.Close ();
+            throw;
         }
         objConn.Close ();
     }
